@@ -15,7 +15,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame in Unity's order: Start for new behaviours, the host's physics step, Update,
-        /// then destroyed objects leave the scene and pressed keys are released.
+        /// then objects whose Destroy time has come leave the scene, after the Update loop as in
+        /// Unity, the clock steps on and pressed keys are released.
         /// </summary>
         public static void Frame(Action physics)
         {
@@ -31,8 +32,8 @@ namespace UnityEngine
             {
                 Call(behaviour, "Update");
             }
-            Time.time += Time.deltaTime;
             objects.RemoveAll(o => o.destroyTime <= Time.time);
+            Time.time += Time.deltaTime;
             Input.ReleaseKeys();
         }
 

@@ -35,7 +35,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The object leaves the scene at the end of the frame in which t seconds have passed.
+        /// The object leaves the scene at the end of the first frame that is t seconds on.
         /// </summary>
         public static void Destroy(GameObject obj, float t = 0)
         {
