@@ -22,6 +22,11 @@ public class GameTests
         return Engine.objects.Where(o => o.name == name).ToList();
     }
 
+    static List<GameObject> Lights()
+    {
+        return Engine.objects.Where(o => o.GetComponent<LightController>() != null).ToList();
+    }
+
     static void AssertAt(Vector3 expected, Vector3 actual)
     {
         Assert.Equal(expected.x, actual.x, 2);
@@ -67,7 +72,7 @@ public class GameTests
     {
         Scene.Build();
         Frames(2);
-        GameObject light = Engine.objects.Single(o => o.GetComponent<LightController>() != null);
+        GameObject light = Assert.Single(Lights());
         Vector3 first = light.transform.position;
         Frames(1);
         Vector3 second = light.transform.position;
@@ -83,9 +88,9 @@ public class GameTests
         AssertAt(new Vector3(90, 0, 0), light.transform.eulerAngles);
 
         Frames(68);
-        Assert.Single(Engine.objects, o => o.GetComponent<LightController>() != null);
+        Assert.Single(Lights());
         Frames(1);
-        Assert.Equal(2, Engine.objects.Count(o => o.GetComponent<LightController>() != null));
+        Assert.Equal(2, Lights().Count);
         Frames(419 - 72);
         Assert.Contains(light, Engine.objects);
         Frames(2);
@@ -109,12 +114,13 @@ public class GameTests
         Scene.Step("d");
         Assert.Equal(-1f / 60, Scene.Tiger.transform.position.z, 4);
         Rigidbody rb = Scene.Tiger.GetComponent<Rigidbody>();
+        float jumpForce = Scene.Tiger.GetComponent<TigerLogic>().JumpForce;
         Scene.Step("floor");
         Scene.Step("w");
-        Assert.Equal(Scene.Tiger.GetComponent<TigerLogic>().JumpForce, rb.velocity.y);
+        Assert.Equal(jumpForce, rb.velocity.y);
         Scene.Step("air");
         Scene.Step("w");
-        Assert.Equal(Scene.Tiger.GetComponent<TigerLogic>().JumpForce, rb.velocity.y);
+        Assert.Equal(jumpForce, rb.velocity.y);
     }
 
     [Fact]
