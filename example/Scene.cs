@@ -108,13 +108,21 @@ public static class Scene
         }).FirstOrDefault();
     }
 
+    /// <summary>
+    /// Hearts that HudController has not moved up out of sight.
+    /// </summary>
+    public static int HeartsShowing()
+    {
+        return Hearts.Count(heart => heart.transform.position.y == 0);
+    }
+
     static string Report(int frame)
     {
         Animator charlie = Charlie.GetComponent<Animator>();
         Animator charlie1 = Charlie1.GetComponent<Animator>();
         string clones = string.Join(" ", Engine.objects.Where(o => o.name.EndsWith("(Clone)")).GroupBy(o => o.name).Select(g => g.Key + " " + g.Count()));
         return frame + " tiger " + Tiger.transform.position + " life " + Tiger.GetComponent<TigerLogic>().life
-            + " hearts " + Hearts.Count(h => h.transform.position.y == 0)
+            + " hearts " + HeartsShowing()
             + " vy " + Tiger.GetComponent<Rigidbody>().velocity.y + " inScene " + Engine.objects.Contains(Tiger)
             + " | charlie SpeedY " + charlie.GetFloat("SpeedY") + " Grounded " + charlie.GetBool("Grounded") + " jump " + charlie.GetBool("jump")
             + " | charlie1 " + Charlie1.transform.position + " Grounded " + charlie1.GetBool("Grounded") + " jump " + charlie1.GetBool("jump")

@@ -137,7 +137,7 @@ public class GameTests
             Scene.Nearest("Jug(Clone)").SendMessage("OnCollisionEnter", new Collision(rock));
         });
         Assert.Equal(4, tiger.life);
-        Assert.All(Scene.Hearts, heart => Assert.Equal(0, heart.transform.position.y));
+        Assert.Equal(4, Scene.HeartsShowing());
 
         string[] contacts = { "ring", "jug", "ring", "jug" };
         for (int hit = 1; hit <= 4; hit++)
@@ -146,7 +146,7 @@ public class GameTests
             Scene.Step(contacts[hit - 1]);
             Assert.Equal(4 - hit, tiger.life);
             AssertAt(new Vector3(-33, 1, 0), Scene.Tiger.transform.position);
-            Assert.Equal(4 - hit, Scene.Hearts.Count(heart => heart.transform.position.y == 0));
+            Assert.Equal(4 - hit, Scene.HeartsShowing());
             Assert.Equal(30, Scene.Hearts[4 - hit].transform.position.y);
         }
         Scene.Step("ring");
